@@ -1,0 +1,22 @@
+using Blazored.LocalStorage;
+using ServiceProxies.Contracts.Media;
+using ServiceProxies.Models.Media;
+
+namespace ServiceProxies.Services.Forum
+{
+    /// <summary>
+    /// Lives in the Forum namespace but serves Media_PlatformModel through the inherited
+    /// BaseNewRepository&lt;T&gt;.
+    /// </summary>
+    public class Media_PlatformRepository : BaseNewRepository<Media_PlatformModel>, IMedia_PlatformRepository
+    {
+        private readonly HttpClient _client;
+        private readonly ILocalStorageService _localStorage;
+        public Media_PlatformRepository(HttpClient client, ILocalStorageService localStorage)
+            : base(client, localStorage)
+        {
+            _client = client;
+            _localStorage = localStorage;
+        }
+    }
+}

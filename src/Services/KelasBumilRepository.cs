@@ -1,0 +1,23 @@
+using Blazored.LocalStorage;
+using ServiceProxies.Contracts;
+using ServiceProxies.Models;
+using System.Net.Http;
+
+namespace ServiceProxies.Services
+{
+    /// <summary>
+    /// All behaviour comes from BaseRepository&lt;KelasBumil&gt;. The fields keep the same client
+    /// and storage passed to the base.
+    /// </summary>
+    public class KelasBumilRepository : BaseRepository<KelasBumil>, IKelasBumilRepository
+    {
+        private readonly HttpClient _client;
+        private readonly ILocalStorageService _localStorage;
+
+        public KelasBumilRepository(HttpClient client, ILocalStorageService localStorage) : base(client, localStorage)
+        {
+            this._client = client;
+            this._localStorage = localStorage;
+        }
+    }
+}
