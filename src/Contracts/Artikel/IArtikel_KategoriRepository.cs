@@ -1,0 +1,8 @@
+using ServiceProxies.Models.Artikel;
+
+namespace ServiceProxies.Contracts.Artikel
+{
+    public interface IArtikel_KategoriRepository : IBaseNewRepository<Artikel_KategoriModel>
+    {
+    }
+}

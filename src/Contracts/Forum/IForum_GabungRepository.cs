@@ -1,0 +1,8 @@
+using ServiceProxies.Models.Forum;
+
+namespace ServiceProxies.Contracts.Forum
+{
+    public interface IForum_GabungRepository : IBaseNewRepository<Forum_GabungModel>
+    {
+    }
+}

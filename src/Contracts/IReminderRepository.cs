@@ -1,0 +1,8 @@
+using ServiceProxies.Models.ReminderDanLog;
+
+namespace ServiceProxies.Contracts
+{
+    public interface IReminderRepository : IBaseRepository<ReminderLogModel>
+    {
+    }
+}

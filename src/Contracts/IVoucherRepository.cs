@@ -1,0 +1,8 @@
+using ServiceProxies.Models;
+
+namespace ServiceProxies.Contracts
+{
+    public interface IVoucherRepository : IBaseRepository<VoucherModel>
+    {
+    }
+}

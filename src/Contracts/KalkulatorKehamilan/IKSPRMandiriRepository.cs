@@ -1,0 +1,8 @@
+using ServiceProxies.Models;
+
+namespace ServiceProxies.Contracts.KalkulatorKehamilan
+{
+    public interface IKSPRMandiriRepository : IBaseRepository<KSPRMandiriModel>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using SharedComponent.ModalGeneral.WarningKelengkapanData;
+
+namespace ServiceProxies.Contracts.Pengecekan
+{
+    public interface ICekIjinScannerRepository : IBaseNewRepository<CekIjinScannerTransferDataNakesModel>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ServiceProxies.Models
+{
+    public class TokenResponse
+    {
+        public string Token { get; set; }
+    }
+}
