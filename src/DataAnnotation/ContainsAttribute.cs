@@ -30,7 +30,7 @@ namespace ServiceProxies.DataAnnotation
 				return ValidationResult.Success;
 			}
 
-			if (_values != null && !((IEnumerable<object>)_values).Contains(value))
+			if (_values != null && !_values.Contains(Convert.ToString(value, CultureInfo.InvariantCulture)))
 			{
 				// Lists the allowed values in quotes, for example 'a', 'b'.
 				string contents = string.Join(", ", _values.Select(x => "'" + x + "'"));

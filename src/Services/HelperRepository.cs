@@ -50,7 +50,7 @@ namespace ServiceProxies.Services
             {
                 tandaMinus = "-Rp ";
                 panjangIndex = 2;
-                panjangAkhir = 3;
+                panjangAkhir = 2;
             }
             if (GunakanRP)
             {
