@@ -1,9 +1,14 @@
 using Blazored.LocalStorage;
+using Blazored.Toast.Services;
+using Microsoft.AspNetCore.Components.Forms;
+using Microsoft.AspNetCore.Components.RenderTree;
+using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
 using RichardSzalay.MockHttp;
 using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
+using Tewr.Blazor.FileReader;
 
 namespace ServiceProxies.Tests
 {
@@ -22,7 +27,9 @@ namespace ServiceProxies.Tests
 
         public Aplikasi()
         {
-            Client = new HttpClient(Mock) { BaseAddress = new Uri(Host) };
+            // A request no test expects fails loudly, so "sends nothing" can be seen.
+            Mock.Fallback.Throw(new InvalidOperationException("permintaan yang tidak diharapkan"));
+            Client = new HttpClient(new TanpaJejakMock(Mock)) { BaseAddress = new Uri(Host) };
             LocalStorage = new ServiceCollection()
                 .AddSingleton<IJSRuntime>(Js)
                 .AddBlazoredLocalStorage()
@@ -38,6 +45,21 @@ namespace ServiceProxies.Tests
             var token = BuatToken(nama);
             await LocalStorage.SetItemAsync("authToken", token);
             return token;
+        }
+
+        /// <summary>
+        /// MockHttp leaves its match result in the request's options, pointing back at the
+        /// request, which the browser's handler never does; it is dropped before the library
+        /// reads the response (ArtikelRepository serialises the whole response).
+        /// </summary>
+        private class TanpaJejakMock(HttpMessageHandler mock) : DelegatingHandler(mock)
+        {
+            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                var response = await base.SendAsync(request, cancellationToken);
+                ((IDictionary<string, object?>)request.Options).Remove("_MockHttpResult");
+                return response;
+            }
         }
 
         public static string BuatToken(string nama) =>
@@ -77,5 +99,48 @@ namespace ServiceProxies.Tests
 
         public ValueTask<TValue> InvokeAsync<TValue>(string identifier, CancellationToken cancellationToken, object?[]? args)
             => InvokeAsync<TValue>(identifier, args);
+    }
+
+    /// <summary>
+    /// Blazored's own ToastService, with the text of every toast it shows kept by level.
+    /// </summary>
+    public class ToastLokal : ToastService
+    {
+        public List<(ToastLevel Level, string Teks)> Tampil { get; } = new List<(ToastLevel, string)>();
+
+        public ToastLokal()
+        {
+            OnShow += (level, isi, _) =>
+            {
+                var builder = new RenderTreeBuilder();
+                isi(builder);
+                var frames = builder.GetFrames();
+                Tampil.Add((level, string.Concat(frames.Array.Take(frames.Count).Where(f => f.FrameType == RenderTreeFrameType.Text).Select(f => f.TextContent))));
+            };
+        }
+    }
+
+    /// <summary>
+    /// A file the browser hands over; the size can be given apart from the bytes.
+    /// </summary>
+    public class BrowserFileLokal(string name, string contentType, byte[] isi, long? size = null) : IBrowserFile
+    {
+        public string Name => name;
+        public DateTimeOffset LastModified => DateTimeOffset.UtcNow;
+        public long Size => size ?? isi.Length;
+        public string ContentType => contentType;
+        public Stream OpenReadStream(long maxAllowedSize = 512000, CancellationToken cancellationToken = default) => new MemoryStream(isi);
+    }
+
+    /// <summary>
+    /// A file reference over bytes, as the file reader would hand one in.
+    /// </summary>
+    public class FileReferenceLokal(string name, string type, byte[] isi) : IFileReference, IFileInfo
+    {
+        public string Name => name;
+        public long Size => isi.Length;
+        public string Type => type;
+        public Task<IFileInfo> ReadFileInfoAsync() => Task.FromResult<IFileInfo>(this);
+        public Task<MemoryStream> CreateMemoryStreamAsync(int bufferSize) => Task.FromResult(new MemoryStream(isi));
     }
 }

@@ -71,5 +71,17 @@ namespace ServiceProxies.Tests
 
         private static HttpResponseMessage DaftarKategori() =>
             new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("[{\"id\":\"1\",\"judul\":\"Gizi\"}]", System.Text.Encoding.UTF8, "application/json") };
+
+        [Fact]
+        public async Task GetWithPagination_reads_the_page_and_its_figures()
+        {
+            _app.Mock.When(HttpMethod.Get, Aplikasi.Host + "api/kategori/halaman/2")
+                .Respond("application/json", "{\"data\":[{\"id\":\"3\",\"judul\":\"Nutrisi\"}],\"currentPage\":2,\"totalPages\":5,\"totalItems\":9}");
+
+            var halaman = await _repo.GetWithPagination("api/kategori/halaman/2");
+
+            Assert.Equal("Nutrisi", Assert.Single(halaman.Data).Judul);
+            Assert.Equal((2, 5, 9), (halaman.CurrentPage, halaman.TotalPages, halaman.TotalItems));
+        }
     }
 }

@@ -1,0 +1,58 @@
+using ServiceProxies.Models;
+using ServiceProxies.Services;
+using Xunit;
+
+namespace ServiceProxies.Tests
+{
+    public class LokasiPraktekRepositoryTests
+    {
+        private readonly LokasiPraktekRepository _repo;
+
+        public LokasiPraktekRepositoryTests()
+        {
+            var app = new Aplikasi();
+            _repo = new LokasiPraktekRepository(app.Client, app.LocalStorage);
+        }
+
+        private static JadwalPraktekGeneralModel Jadwal(DayOfWeek hari, int jamMulai, int jamSelesai) => new JadwalPraktekGeneralModel
+        {
+            Posisi_Hari = (int)hari,
+            Waktu_Start = new DateTimeOffset(2026, 1, 1, jamMulai, 15, 0, TimeSpan.Zero),
+            Waktu_End = new DateTimeOffset(2026, 1, 1, jamSelesai, 40, 0, TimeSpan.Zero)
+        };
+
+        [Fact]
+        public void BuatJadwalDinamis_gives_eight_dates_on_the_weekdays_with_hourly_slots_from_start_to_end()
+        {
+            var hariIni = DateTime.Now.DayOfWeek;
+            var besok = (DayOfWeek)(((int)hariIni + 1) % 7);
+            var lokasi = new LokasiPraktek
+            {
+                NakesId = "n1",
+                FaskesId = "f1",
+                JadwalPraktekGeneralModels = new List<JadwalPraktekGeneralModel> { Jadwal(hariIni, 0, 0), Jadwal(besok, 8, 10) }
+            };
+
+            var jadwal = _repo.BuatJadwalDinamis(lokasi);
+
+            Assert.Equal(8, jadwal.Count);
+            Assert.Equal(DateOnly.FromDateTime(DateTime.Now), jadwal[0].TanggalPilihan);
+            Assert.All(jadwal, j => Assert.Equal(("n1", "f1"), (j.NakesId, j.FaskesId)));
+            Assert.Equal(new[] { hariIni, besok }, jadwal.Select(j => j.TanggalPilihan.DayOfWeek).Distinct());
+            Assert.All(jadwal.Where(j => j.TanggalPilihan.DayOfWeek == besok),
+                j => Assert.Equal(new[] { 8, 9, 10 }, j.JadwalPraktekjamDinamisModels.Select(w => w.WaktuPilihan.Hour)));
+            // Today's midnight slot has passed; every later slot is still ahead.
+            Assert.False(Assert.Single(jadwal[0].JadwalPraktekjamDinamisModels).LebihDari24Jam);
+            Assert.All(jadwal.Skip(1).SelectMany(j => j.JadwalPraktekjamDinamisModels), w => Assert.True(w.LebihDari24Jam));
+        }
+
+        [Fact]
+        public void BuatJadwalDinamis_is_empty_without_a_weekday_from_0_to_6_and_null_without_a_location()
+        {
+            var lokasi = new LokasiPraktek { JadwalPraktekGeneralModels = new List<JadwalPraktekGeneralModel> { new JadwalPraktekGeneralModel { Posisi_Hari = 7 } } };
+
+            Assert.Empty(_repo.BuatJadwalDinamis(lokasi));
+            Assert.Null(_repo.BuatJadwalDinamis(null!));
+        }
+    }
+}
