@@ -98,11 +98,12 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var response = await kirim();
                 var isi = await response.Content.ReadAsStringAsync();
+                var berhasil = sukses(response);
                 return new ResponseCodeCallBackModel()
                 {
-                    isSuccess = sukses(response),
+                    isSuccess = berhasil,
                     Isi = isi,
-                    StatusCode = sukses(response) ? 200 : (int)response.StatusCode
+                    StatusCode = berhasil ? 200 : (int)response.StatusCode
                 };
             }
             catch (Exception ee)
