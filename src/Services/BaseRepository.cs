@@ -123,8 +123,8 @@ namespace ServiceProxies.Services
                 var reponse = await _client.GetAsync(url + id, _cancellationTokenSource.Token);
                 var hasil = default(T);
                 // The content is buffered, so it can be read once as a string for the length check
-                // and then parsed as JSON. An empty body yields null instead of a JSON exception.
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                // and then parsed as JSON. An error status or an empty body yields null.
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                     hasil = await reponse.Content.ReadFromJsonAsync<T>();
 
 

@@ -18,7 +18,7 @@ namespace ServiceProxies.Services
         }
 
         /// <summary>
-        /// Returns null on an empty body or any exception.
+        /// Returns null on an error status, an empty body or any exception.
         /// </summary>
         public async Task<IndexDataKehamilanGetDashboardDTO> TarikDataKehamilanDashboard(string url)
         {
@@ -27,7 +27,7 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var reponse = await _client.GetAsync(url);
                 IndexDataKehamilanGetDashboardDTO hasil = null;
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<IndexDataKehamilanGetDashboardDTO>();
                 }

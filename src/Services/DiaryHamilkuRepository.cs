@@ -40,9 +40,8 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var reponse = await _client.GetAsync($"{url}{ancId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuANC hasil = null;
-                // An empty body returns null instead of a JSON parse exception. The status code is
-                // not checked, so an error body that is not empty is still parsed.
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                // An error status or an empty body returns null instead of a parsed error body.
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuANC>();
                 }
@@ -79,7 +78,7 @@ namespace ServiceProxies.Services
                 // record id first.
                 var reponse = await _client.GetAsync(url + dataKehamilanId + "/" + dataKehamilanUserId);
                 DiaryHamilkuDataKehamilanModel hasil = null;
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuDataKehamilanModel>();
                 }
@@ -100,7 +99,7 @@ namespace ServiceProxies.Services
                 // as TarikDiaryANC.
                 var reponse = await _client.GetAsync($"{url}{skoringId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuSkoringPujiRohyati hasil = null;
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuSkoringPujiRohyati>();
                 }
@@ -119,7 +118,7 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var reponse = await _client.GetAsync($"{url}{skriningId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuSkriningPreeklamsia hasil = null;
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuSkriningPreeklamsia>();
                 }
@@ -142,7 +141,7 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var reponse = await _client.GetAsync(url);
                 CekIjinScannerTransferDataNakesModel hasil = null;
-                if ((await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
                 {
                     hasil = await reponse.Content.ReadFromJsonAsync<CekIjinScannerTransferDataNakesModel>();
                 }

@@ -56,15 +56,17 @@ namespace ServiceProxies.Tests
         }
 
         [Fact]
-        public async Task Get_by_id_appends_the_id_and_GetString_reports_any_non_200_as_400_Gagal()
+        public async Task Get_by_id_appends_the_id_and_reads_no_error_body_and_GetString_reports_any_non_200_as_400_Gagal()
         {
             _app.Mock.When(HttpMethod.Get, Order + "o1").Respond("application/json", "{\"id\":\"o1\",\"nakesId\":\"n1\"}");
             _app.Mock.When(HttpMethod.Get, Order + "o2").Respond("application/json", "");
+            _app.Mock.When(HttpMethod.Get, Order + "o3").Respond(HttpStatusCode.NotFound, "application/json", "{\"title\":\"Not Found\",\"status\":404}");
             _app.Mock.When(HttpMethod.Get, Order + "jumlah").Respond("text/plain", "3");
             _app.Mock.When(HttpMethod.Get, Order + "dibuat").Respond(HttpStatusCode.Created, "text/plain", "rahasia server");
 
             Assert.Equal("n1", (await _repo.Get("api/order/", "o1", new CancellationTokenSource())).NakesId);
             Assert.Null(await _repo.Get("api/order/", "o2", new CancellationTokenSource()));
+            Assert.Null(await _repo.Get("api/order/", "o3", new CancellationTokenSource()));
             var jumlah = await _repo.GetString("api/order/jumlah");
             Assert.Equal((true, 200, "3"), (jumlah.isSuccess, jumlah.StatusCode, jumlah.Isi));
             var gagal = await _repo.GetString("api/order/dibuat");

@@ -18,13 +18,14 @@ namespace ServiceProxies.Tests
         }
 
         [Fact]
-        public async Task Each_read_puts_its_ids_in_its_own_order_and_sends_the_token()
+        public async Task Each_read_puts_its_ids_in_its_own_order_sends_the_token_and_reads_no_error_body()
         {
             var token = await _app.Masuk();
             _app.Mock.When(HttpMethod.Get, Diary + "*").WithHeaders("Authorization", "bearer " + token).Respond(req =>
                 new StringContent($"{{\"id\":\"{req.RequestUri!.AbsolutePath}\"}}", System.Text.Encoding.UTF8, "application/json"));
             _app.Mock.When(HttpMethod.Get, Aplikasi.Host + "api/aktif").Respond("application/json", "[{\"id\":\"d1\",\"tipeData\":\"ANC\"}]");
             _app.Mock.When(HttpMethod.Get, Aplikasi.Host + "api/ijin").Respond("application/json", "{\"nakesId\":\"n1\",\"pasienId\":\"p1\",\"isDiijinkan\":true}");
+            _app.Mock.When(HttpMethod.Get, Aplikasi.Host + "api/tolak/*").Respond(HttpStatusCode.Unauthorized, "application/json", "{\"id\":\"galat\",\"title\":\"Unauthorized\"}");
 
             Assert.Equal("/api/diary/anc1/k1/u1", (await _repo.TarikDiaryANC("api/diary/", "k1", "u1", "anc1")).Id);
             Assert.Equal("/api/diary/sk1/k1/u1", (await _repo.TarikDiarySkoring("api/diary/", "k1", "u1", "sk1")).Id);
@@ -33,6 +34,7 @@ namespace ServiceProxies.Tests
             Assert.Equal("ANC", Assert.Single(await _repo.TarikDiaryHamilkuBerdasarkanDataAktif("api/aktif")).TipeData);
             var ijin = await _repo.TarikIjinScannerTransferDataNakes("api/ijin");
             Assert.Equal(("n1", "p1", true), (ijin.NakesId, ijin.PasienId, ijin.IsDiijinkan));
+            Assert.Null(await _repo.TarikDiaryANC("api/tolak/", "k1", "u1", "anc1"));
         }
 
         [Fact]
