@@ -1,4 +1,6 @@
 using ServiceProxies.Models.Artikel;
+using ServiceProxies.Models.Forum;
+using ServiceProxies.Services.Forum;
 using ServiceProxies.Services.Media;
 using RichardSzalay.MockHttp;
 using System.Net;
@@ -71,6 +73,16 @@ namespace ServiceProxies.Tests
 
         private static HttpResponseMessage DaftarKategori() =>
             new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("[{\"id\":\"1\",\"judul\":\"Gizi\"}]", System.Text.Encoding.UTF8, "application/json") };
+
+        [Fact]
+        public async Task Create_sends_a_forum_whose_members_point_back_to_it()
+        {
+            _app.Mock.When(HttpMethod.Post, Aplikasi.Host + "api/forum").Respond(HttpStatusCode.Created);
+            var forum = new ForumModel { Id = "f1", Judul = "Trimester 1", Deskripsi = "", AlamatGambar = "" };
+            forum.Forum_GabungModels = new List<Forum_GabungModel> { new Forum_GabungModel { Id = "g1", ForumId = "f1", UserId = "u1", RecInsertBy = "u1", ForumModel = forum } };
+
+            Assert.True(await new ForumRepository(_app.Client, _app.LocalStorage).Create("api/forum", forum));
+        }
 
         [Fact]
         public async Task GetWithPagination_reads_the_page_and_its_figures()

@@ -58,11 +58,8 @@ namespace ServiceProxies.Models.Forum
         public DateTime TanggalDaftar_UTC { get; set; }
         public DateTime RecInsert_UTC { get; set; }
         public string RecInsertBy { get; set; }
-        /// <summary>
-        /// This navigation has no JsonIgnore, unlike the others, so serializing a membership also
-        /// includes its forum.
-        /// </summary>
         [ForeignKey("ForumId")]
+        [JsonIgnore]
         public virtual ForumModel? ForumModel { get; set; }
     }
 
