@@ -177,9 +177,8 @@ namespace ServiceProxies.Models
                 return;
             }
 
-            // Thresholds are checked in order on the rounded value; a value from 29.9 up to below
-            // 30 matches none, and BMI_String stays unchanged.
-            if (BMI_Sebelum_Hamil < 29.9m)
+            // Thresholds are checked in order on the rounded value.
+            if (BMI_Sebelum_Hamil < 30m)
             {
                 BMI_String = "Berat Badan Berlebih (Kecenderungan Obesitas)";
                 return;

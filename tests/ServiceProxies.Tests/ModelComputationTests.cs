@@ -36,6 +36,7 @@ namespace ServiceProxies.Tests
             Assert.Equal((17.58m, "Berat Badan Kurang"), Bmi(45, 160));
             Assert.Equal((21.48m, "Berat Badan Normal"), Bmi(55, 160));
             Assert.Equal((23.44m, "Berat Badan Berlebih (Kecenderungan Obesitas)"), Bmi(60, 160));
+            Assert.Equal((29.97m, "Berat Badan Berlebih (Kecenderungan Obesitas)"), Bmi(72, 155));
             Assert.Equal((31.25m, "Obesitas"), Bmi(80, 160));
             Assert.Equal((0m, null), Bmi(60, 0));
         }
