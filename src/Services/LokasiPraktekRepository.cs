@@ -70,7 +70,7 @@ namespace ServiceProxies.Services
                                 Id = Guid.NewGuid().ToString(),
                                 TanggalDinamisId = idDinamis,
                                 WaktuPilihan = new TimeOnly(i, 0, 0),
-                                LebihDari24Jam = waktuCari > DateTime.Now.ToLocalTime()
+                                LebihDari24Jam = waktuCari > DateTime.Now.ToLocalTime().AddHours(24)
                             });
                         }
                     }

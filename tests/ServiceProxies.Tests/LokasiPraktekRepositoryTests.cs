@@ -30,7 +30,7 @@ namespace ServiceProxies.Tests
             {
                 NakesId = "n1",
                 FaskesId = "f1",
-                JadwalPraktekGeneralModels = new List<JadwalPraktekGeneralModel> { Jadwal(hariIni, 0, 0), Jadwal(besok, 8, 10) }
+                JadwalPraktekGeneralModels = new List<JadwalPraktekGeneralModel> { Jadwal(hariIni, 0, 0), Jadwal(besok, 0, 2) }
             };
 
             var jadwal = _repo.BuatJadwalDinamis(lokasi);
@@ -40,10 +40,12 @@ namespace ServiceProxies.Tests
             Assert.All(jadwal, j => Assert.Equal(("n1", "f1"), (j.NakesId, j.FaskesId)));
             Assert.Equal(new[] { hariIni, besok }, jadwal.Select(j => j.TanggalPilihan.DayOfWeek).Distinct());
             Assert.All(jadwal.Where(j => j.TanggalPilihan.DayOfWeek == besok),
-                j => Assert.Equal(new[] { 8, 9, 10 }, j.JadwalPraktekjamDinamisModels.Select(w => w.WaktuPilihan.Hour)));
-            // Today's midnight slot has passed; every later slot is still ahead.
+                j => Assert.Equal(new[] { 0, 1, 2 }, j.JadwalPraktekjamDinamisModels.Select(w => w.WaktuPilihan.Hour)));
+            // Today's slot and tomorrow's midnight slot are within 24 hours; from a week on, every
+            // slot is further.
             Assert.False(Assert.Single(jadwal[0].JadwalPraktekjamDinamisModels).LebihDari24Jam);
-            Assert.All(jadwal.Skip(1).SelectMany(j => j.JadwalPraktekjamDinamisModels), w => Assert.True(w.LebihDari24Jam));
+            Assert.False(jadwal[1].JadwalPraktekjamDinamisModels[0].LebihDari24Jam);
+            Assert.All(jadwal.Skip(2).SelectMany(j => j.JadwalPraktekjamDinamisModels), w => Assert.True(w.LebihDari24Jam));
         }
 
         [Fact]
