@@ -58,7 +58,7 @@ namespace ServiceProxies.Services
                 // 1.500".
                 return tandaMinus + isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
             }
-            return isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
+            return (isi < 0 ? "-" : "") + isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
         }
 
         public async Task CopyToClipboard(string text)

@@ -14,11 +14,12 @@ namespace ServiceProxies.Tests
         }
 
         [Fact]
-        public void ThousandSeparatorString_writes_dots_and_keeps_every_digit_of_a_negative_amount()
+        public void ThousandSeparatorString_writes_dots_and_keeps_the_sign_and_every_digit_of_a_negative_amount()
         {
             Assert.Equal("1.234.567", _helper.ThousandSeparatorString(1234567));
             Assert.Equal("Rp 1.500", _helper.ThousandSeparatorString(1500, true));
             Assert.Equal("-Rp 1.500", _helper.ThousandSeparatorString(-1500, true));
+            Assert.Equal("-1.500", _helper.ThousandSeparatorString(-1500));
         }
 
         [Fact]
