@@ -254,7 +254,9 @@ namespace ServiceProxies.Contracts
             isiUploadSukses hasil = new isiUploadSukses();
             if (namaFIle != string.Empty)
             {
-                suksesUpload = await UploadFile(endPoint, this.content);
+                // Disposing the body also disposes the file part and the browser file's stream.
+                using (this.content)
+                    suksesUpload = await UploadFile(endPoint, this.content);
             }
             else
             {
