@@ -35,13 +35,13 @@ namespace ServiceProxies.Services
             var response = await _client.GetAsync(EndPoint.CekStatusConfirmEmailEndPoint + id + "/" + email);
             // The body is read before the status is checked, so the error text from a failed call
             // reaches the caller unchanged.
-            string star = await response.Content.ReadAsStringAsync();
+            string isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = star
+                    Isi = isi
                 };
                 
 
@@ -51,7 +51,7 @@ namespace ServiceProxies.Services
                 return new ResponseModel()
                 {
                     Sukses = true,
-                    Isi = star
+                    Isi = isi
                 };
             }
 
@@ -60,13 +60,13 @@ namespace ServiceProxies.Services
         public async Task<ResponseModel> ConfirmEmail(string id, string token)
         {
             var response = await _client.GetAsync(EndPoint.ConfirmEmailEndPoint + id + "/" + token);
-            string star = await response.Content.ReadAsStringAsync();
+            string isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = star
+                    Isi = isi
 
                 };
 
@@ -76,7 +76,7 @@ namespace ServiceProxies.Services
                 return new ResponseModel()
                 {
                     Sukses = true,
-                    Isi = star
+                    Isi = isi
                 };
             }
 
@@ -90,22 +90,22 @@ namespace ServiceProxies.Services
         public async Task<ResponseModel> Login(LoginModel user)
         {
 
-            var star = await _client.PostAsJsonAsync(EndPoint.LoginEndPoint, user);
+            var response = await _client.PostAsJsonAsync(EndPoint.LoginEndPoint, user);
             // Content.ToString() prints the content type name, not the body.
-            Console.WriteLine(star.StatusCode.ToString() + " " + star.Content.ToString());
-            if (!star.IsSuccessStatusCode)
+            Console.WriteLine(response.StatusCode.ToString() + " " + response.Content.ToString());
+            if (!response.IsSuccessStatusCode)
             {
                
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = await star.Content.ReadAsStringAsync()
+                    Isi = await response.Content.ReadAsStringAsync()
                 };
 
             }
             else
             {
-                var content = await star.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 // A success body that is not a TokenResponse, or a null result, makes token.Token
                 // throw here before anything is stored.
                 var token = JsonConvert.DeserializeObject<TokenResponse>(content);
@@ -116,7 +116,7 @@ namespace ServiceProxies.Services
                 await ((ApiAuthenticationStateProvider)_authenticationStateProvider).LoggedIn();
                 // The header is set on the shared HttpClient, so every later request made through
                 // this client carries the token.
-                _client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("bearer", token.Token);
+                _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token.Token);
                 return new ResponseModel()
                 {
                     Sukses = true,
@@ -141,13 +141,13 @@ namespace ServiceProxies.Services
         {
             // The email is concatenated straight onto the endpoint path.
             var response = await _client.GetAsync(EndPoint.PengajuanResetPasswordEndPoint + email);
-            string star = await response.Content.ReadAsStringAsync();
+            string isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = star
+                    Isi = isi
 
                 };
 
@@ -157,7 +157,7 @@ namespace ServiceProxies.Services
                 return new ResponseModel()
                 {
                     Sukses = true,
-                    Isi = star
+                    Isi = isi
                 };
             }
 
@@ -179,7 +179,7 @@ namespace ServiceProxies.Services
             }
             else
             {
-                var star = await response.Content.ReadAsStringAsync();
+                var isi = await response.Content.ReadAsStringAsync();
                 // Inside the else branch the status is already known to be successful, so this
                 // check is always false and only the last return is ever reached.
                 if (!response.IsSuccessStatusCode)
@@ -187,7 +187,7 @@ namespace ServiceProxies.Services
                     return new ResponseModel()
                     {
                         Sukses = false,
-                        Isi = star
+                        Isi = isi
 
                     };
 
@@ -197,7 +197,7 @@ namespace ServiceProxies.Services
                     return new ResponseModel()
                     {
                         Sukses = true,
-                        Isi = star
+                        Isi = isi
                     };
                 }
 
@@ -211,13 +211,13 @@ namespace ServiceProxies.Services
 
             var response = await _client.PostAsJsonAsync(EndPoint.RegisterEndPoint, user);
             Console.WriteLine(response.StatusCode.ToString() + " " + response.Content.ToString());
-            var star = await response.Content.ReadAsStringAsync();
+            var isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = star
+                    Isi = isi
 
                 };
 
@@ -227,7 +227,7 @@ namespace ServiceProxies.Services
                 return new ResponseModel()
                 {
                     Sukses = true,
-                    Isi = star
+                    Isi = isi
                 };
             }
 
@@ -240,21 +240,21 @@ namespace ServiceProxies.Services
         {
             // A null token from storage still sets a "bearer" scheme with an empty parameter.
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-            var star = await _client.GetAsync(EndPoint.FalsePertamaKaliEndPoint);
+            var response = await _client.GetAsync(EndPoint.FalsePertamaKaliEndPoint);
 
 
-            if (!star.IsSuccessStatusCode)
+            if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = await star.Content.ReadAsStringAsync()
+                    Isi = await response.Content.ReadAsStringAsync()
                 };
 
             }
             else
             {
-                var content = await star.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 var token = JsonConvert.DeserializeObject<TokenResponse>(content);
                 // The new token is written only to storage. The default header on _client keeps
                 // the old token until the next method reloads it from storage.
@@ -279,7 +279,7 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
 
-            var star = await response.Content.ReadAsStringAsync();
+            var isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 // On failure Isi keeps its default value, so callers must check Sukses first.
@@ -294,7 +294,7 @@ namespace ServiceProxies.Services
                 return new ResponseIntModel()
                 {
                     Sukses = true,
-                    Isi = Convert.ToInt32(star)
+                    Isi = Convert.ToInt32(isi)
                 };
             }
         }
@@ -304,13 +304,13 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
 
-            var star = await response.Content.ReadAsStringAsync();
+            var isi = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {
                 return new ResponseModel()
                 {
                     Sukses = false,
-                    Isi = star
+                    Isi = isi
                 };
 
             }
@@ -319,7 +319,7 @@ namespace ServiceProxies.Services
                 return new ResponseModel()
                 {
                     Sukses = true,
-                    Isi = star
+                    Isi = isi
                 };
             }
         }
