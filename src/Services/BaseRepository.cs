@@ -30,15 +30,12 @@ namespace ServiceProxies.Services
         {
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.PostAsJsonAsync(url, obj);
-            var j = System.Text.Json.JsonSerializer.Serialize(obj);
             // Only 201 and 200 count as success. Other 2xx codes, such as 204, are reported as
             // false.
             if (response.StatusCode == System.Net.HttpStatusCode.Created || response.StatusCode == System.Net.HttpStatusCode.OK)
                 return true;
             else
             {
-                var u = await response.Content.ReadAsStringAsync();
-                var t = System.Text.Json.JsonSerializer.Serialize(obj);
                 return false;
             }
 
@@ -51,28 +48,23 @@ namespace ServiceProxies.Services
         {
             try
             {
-                string t = System.Text.Json.JsonSerializer.Serialize(obj);
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var response = await _client.PostAsJsonAsync(url, obj);
-                // The body is read once here, so the failure branch reads the same buffered
-                // content again.
-                t = await response.Content.ReadAsStringAsync();
+                var isi = await response.Content.ReadAsStringAsync();
                 if (response.StatusCode == System.Net.HttpStatusCode.Created || response.StatusCode == System.Net.HttpStatusCode.OK)
                     return new ResponseCodeCallBackModel()
                     {
                         isSuccess = true,
-                        Isi = t,
+                        Isi = isi,
                         StatusCode = 200
 
                     };
                 else
                 {
-                    t = await response.Content.ReadAsStringAsync();
-                    var u = System.Text.Json.JsonSerializer.Serialize(obj);
                     return new ResponseCodeCallBackModel()
                     {
                         isSuccess = false,
-                        Isi = t,
+                        Isi = isi,
                         StatusCode = (int)response.StatusCode
 
                     };
@@ -104,8 +96,6 @@ namespace ServiceProxies.Services
                 return true;
             else
             {
-                var star = response.StatusCode;
-                var star2 = response.Content;
                 return false;
             }
         }
@@ -120,12 +110,12 @@ namespace ServiceProxies.Services
             {
 
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var reponse = await _client.GetAsync(url + id, _cancellationTokenSource.Token);
+                var response = await _client.GetAsync(url + id, _cancellationTokenSource.Token);
                 var hasil = default(T);
                 // The content is buffered, so it can be read once as a string for the length check
                 // and then parsed as JSON. An error status or an empty body yields null.
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
-                    hasil = await reponse.Content.ReadFromJsonAsync<T>();
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
+                    hasil = await response.Content.ReadFromJsonAsync<T>();
 
 
                 return hasil;
@@ -155,8 +145,7 @@ namespace ServiceProxies.Services
             try
             {
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var star = await _client.GetFromJsonAsync<ModelWithPaginationDto<T>>(url, _cancellationTokenSource.Token);
-                return star;
+                return await _client.GetFromJsonAsync<ModelWithPaginationDto<T>>(url, _cancellationTokenSource.Token);
             }
             catch (System.Net.Http.HttpRequestException ex)
             {
@@ -168,7 +157,7 @@ namespace ServiceProxies.Services
         {
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
-            var star = await response.Content.ReadAsStringAsync();
+            var isi = await response.Content.ReadAsStringAsync();
             // Only 200 is success. Every other status is reported as 400 with a fixed "Gagal"
             // message and the server body is dropped.
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
@@ -177,7 +166,7 @@ namespace ServiceProxies.Services
                 {
                     isSuccess = true,
                     StatusCode = 200,
-                    Isi = star
+                    Isi = isi
                 };
 
             }
@@ -197,11 +186,9 @@ namespace ServiceProxies.Services
         {
             if (obj == null)
                 return false;
-            var json = System.Text.Json.JsonSerializer.Serialize(obj);
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             // Any 2xx status counts as success for an update, unlike Create and Delete.
             var response = await _client.PutAsJsonAsync(url + id, obj);
-            var star = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
                 return true;
             else
