@@ -25,11 +25,11 @@ namespace ServiceProxies.Services
             try
             {
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var reponse = await _client.GetAsync(url);
+                var response = await _client.GetAsync(url);
                 IndexDataKehamilanGetDashboardDTO hasil = null;
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<IndexDataKehamilanGetDashboardDTO>();
+                    hasil = await response.Content.ReadFromJsonAsync<IndexDataKehamilanGetDashboardDTO>();
                 }
                 return hasil;
             }

@@ -38,12 +38,12 @@ namespace ServiceProxies.Services
                 // The token goes on the shared client's default headers, so it stays for every
                 // later request made through this HttpClient.
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var reponse = await _client.GetAsync($"{url}{ancId}/{dataKehamilanId}/{dataKehamilanUserId}");
+                var response = await _client.GetAsync($"{url}{ancId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuANC hasil = null;
                 // An error status or an empty body returns null instead of a parsed error body.
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuANC>();
+                    hasil = await response.Content.ReadFromJsonAsync<DiaryHamilkuANC>();
                 }
                 return hasil;
             }
@@ -76,11 +76,11 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 // Here the url is followed by dataKehamilanId and dataKehamilanUserId, with no
                 // record id first.
-                var reponse = await _client.GetAsync(url + dataKehamilanId + "/" + dataKehamilanUserId);
+                var response = await _client.GetAsync(url + dataKehamilanId + "/" + dataKehamilanUserId);
                 DiaryHamilkuDataKehamilanModel hasil = null;
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuDataKehamilanModel>();
+                    hasil = await response.Content.ReadFromJsonAsync<DiaryHamilkuDataKehamilanModel>();
                 }
                 return hasil;
             }
@@ -97,11 +97,11 @@ namespace ServiceProxies.Services
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 // The path order is skoringId, then the pregnancy id, then the user id, the same
                 // as TarikDiaryANC.
-                var reponse = await _client.GetAsync($"{url}{skoringId}/{dataKehamilanId}/{dataKehamilanUserId}");
+                var response = await _client.GetAsync($"{url}{skoringId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuSkoringPujiRohyati hasil = null;
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuSkoringPujiRohyati>();
+                    hasil = await response.Content.ReadFromJsonAsync<DiaryHamilkuSkoringPujiRohyati>();
                 }
                 return hasil;
             }
@@ -116,11 +116,11 @@ namespace ServiceProxies.Services
             try
             {
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var reponse = await _client.GetAsync($"{url}{skriningId}/{dataKehamilanId}/{dataKehamilanUserId}");
+                var response = await _client.GetAsync($"{url}{skriningId}/{dataKehamilanId}/{dataKehamilanUserId}");
                 DiaryHamilkuSkriningPreeklamsia hasil = null;
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<DiaryHamilkuSkriningPreeklamsia>();
+                    hasil = await response.Content.ReadFromJsonAsync<DiaryHamilkuSkriningPreeklamsia>();
                 }
                 return hasil;
             }
@@ -139,11 +139,11 @@ namespace ServiceProxies.Services
             try
             {
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
-                var reponse = await _client.GetAsync(url);
+                var response = await _client.GetAsync(url);
                 CekIjinScannerTransferDataNakesModel hasil = null;
-                if (reponse.IsSuccessStatusCode && (await reponse.Content.ReadAsStringAsync()).Length > 0)
+                if (response.IsSuccessStatusCode && (await response.Content.ReadAsStringAsync()).Length > 0)
                 {
-                    hasil = await reponse.Content.ReadFromJsonAsync<CekIjinScannerTransferDataNakesModel>();
+                    hasil = await response.Content.ReadFromJsonAsync<CekIjinScannerTransferDataNakesModel>();
                 }
                 return hasil;
             }
@@ -161,7 +161,6 @@ namespace ServiceProxies.Services
         {
             try
             {
-                var serializer = JsonSerializer.Serialize(entity);
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var response = await _client.PostAsJsonAsync(url, entity);
 
@@ -177,7 +176,6 @@ namespace ServiceProxies.Services
                 // On a status other than 200 or 201, the raw response body is passed back in Isi
                 // so the caller can show the server's message.
                 var isi = await response.Content.ReadAsStringAsync();
-                var serializer2 = JsonSerializer.Serialize(entity);
                 return new ResponseCodeCallBackModel
                 {
                     isSuccess = false,

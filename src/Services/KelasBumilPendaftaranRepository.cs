@@ -28,12 +28,10 @@ namespace ServiceProxies.Services
         {
             if (obj != null)
             {
-                var json = JsonSerializer.Serialize(obj);
                 // The token is set on the shared client's default headers and stays there for
                 // later requests.
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
                 var response = await _client.PutAsJsonAsync(url, obj);
-                var a = await response.Content.ReadAsStringAsync();
 
                 // Any other status, including 201, counts as failure. Network exceptions are not
                 // caught and reach the caller.

@@ -37,7 +37,6 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization =
                 new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
-            var content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
@@ -69,7 +68,6 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization =
                 new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
-            var content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
@@ -99,7 +97,6 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization =
                 new AuthenticationHeaderValue("bearer", await GetBearerToken());
             var response = await _client.GetAsync(url);
-            var content = await response.Content.ReadAsStringAsync();
 
             if (response.IsSuccessStatusCode)
             {
