@@ -77,7 +77,7 @@ namespace ServiceProxies.Tests
         [Fact]
         public async Task Create_sends_a_forum_whose_members_point_back_to_it()
         {
-            _app.Mock.When(HttpMethod.Post, Aplikasi.Host + "api/forum").Respond(HttpStatusCode.Created);
+            _app.Mock.When(HttpMethod.Post, Aplikasi.Host + "api/forum").WithPartialContent("\"g1\"").Respond(HttpStatusCode.Created);
             var forum = new ForumModel { Id = "f1", Judul = "Trimester 1", Deskripsi = "", AlamatGambar = "" };
             forum.Forum_GabungModels = new List<Forum_GabungModel> { new Forum_GabungModel { Id = "g1", ForumId = "f1", UserId = "u1", RecInsertBy = "u1", ForumModel = forum } };
 
