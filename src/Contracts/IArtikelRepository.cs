@@ -13,6 +13,6 @@ namespace ServiceProxies.Contracts
 
         Task<IList<ArtikelModel>> AmbilDataArtikelDariLokal();
 
-        Task UbahDataLokal(IList<ArtikelModel> dokterBaru);
+        Task UbahDataLokal(IList<ArtikelModel> artikelDashboard);
     }
 }

@@ -22,12 +22,12 @@ namespace ServiceProxies.Services
         }
 
         /// <summary>
-        /// Maps the response's "data" array onto tags; other fields in the body are ignored.
+        /// Maps the response's "data" array onto artikels; other fields in the body are ignored.
         /// </summary>
         private class JSONMapperObj
         {
             [JsonProperty("data")]
-            public IList<ArtikelModel> tags { get; set; } = new List<ArtikelModel>();
+            public IList<ArtikelModel> artikels { get; set; } = new List<ArtikelModel>();
         }
 
         public async Task<IList<ArtikelModel>> GetWithBody(string url, IList<Tags> entities)
@@ -38,8 +38,6 @@ namespace ServiceProxies.Services
             _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", await GetBearerToken());
             using HttpResponseMessage responseMessage = await _client.PostAsJsonAsync(url, entities);
 
-            System.Text.Json.JsonSerializer.Serialize(responseMessage);
-
             // Only 200 and 201 count as success; any other status returns null rather than
             // throwing.
             if (responseMessage.StatusCode == HttpStatusCode.Created || responseMessage.StatusCode == HttpStatusCode.OK)
@@ -48,13 +46,11 @@ namespace ServiceProxies.Services
                 var jsonObj = JsonConvert.DeserializeObject<JSONMapperObj>(jsonString);
 
                 // A body of literal "null" makes jsonObj null and this line throw.
-                return jsonObj.tags;
+                return jsonObj.artikels;
 
             }
             else
             {
-                var jsonString = await responseMessage.Content.ReadAsStringAsync();
-                System.Text.Json.JsonSerializer.Serialize(entities);
                 return null;
             }
         }

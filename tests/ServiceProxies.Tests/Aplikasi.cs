@@ -29,7 +29,7 @@ namespace ServiceProxies.Tests
         {
             // A request no test expects fails loudly, so "sends nothing" can be seen.
             Mock.Fallback.Throw(new InvalidOperationException("permintaan yang tidak diharapkan"));
-            Client = new HttpClient(new TanpaJejakMock(Mock)) { BaseAddress = new Uri(Host) };
+            Client = new HttpClient(Mock) { BaseAddress = new Uri(Host) };
             LocalStorage = new ServiceCollection()
                 .AddSingleton<IJSRuntime>(Js)
                 .AddBlazoredLocalStorage()
@@ -45,21 +45,6 @@ namespace ServiceProxies.Tests
             var token = BuatToken(nama);
             await LocalStorage.SetItemAsync("authToken", token);
             return token;
-        }
-
-        /// <summary>
-        /// MockHttp leaves its match result in the request's options, pointing back at the
-        /// request, which the browser's handler never does; it is dropped before the library
-        /// reads the response (ArtikelRepository serialises the whole response).
-        /// </summary>
-        private class TanpaJejakMock(HttpMessageHandler mock) : DelegatingHandler(mock)
-        {
-            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-            {
-                var response = await base.SendAsync(request, cancellationToken);
-                ((IDictionary<string, object?>)request.Options).Remove("_MockHttpResult");
-                return response;
-            }
         }
 
         public static string BuatToken(string nama) =>
