@@ -22,10 +22,10 @@ namespace ServiceProxies.Contracts
         private readonly IToastService _toast;
         private readonly IFileReaderService _FileReader;
         /// <summary>
-        /// An empty namaFIle means no valid file is pending. Every upload path checks it before
+        /// An empty namaFile means no valid file is pending. Every upload path checks it before
         /// sending.
         /// </summary>
-        private string namaFIle = string.Empty;
+        private string namaFile = string.Empty;
         private string tipe = string.Empty;
         private string ukuran = string.Empty;
         private string ext = string.Empty;
@@ -50,9 +50,9 @@ namespace ServiceProxies.Contracts
             isiUploadSukses hasil = new isiUploadSukses();
             await OpenFileAsync(file, EndPoint);
 
-            // When the size or type check fails, namaFIle is cleared, so the upload is skipped and
+            // When the size or type check fails, namaFile is cleared, so the upload is skipped and
             // isSukses stays false.
-            if (namaFIle != string.Empty)
+            if (namaFile != string.Empty)
             {
                 hasil = await UploadFileAsync(EndPoint, idFile);
                 return hasil;
@@ -73,7 +73,7 @@ namespace ServiceProxies.Contracts
             isiUploadSukses hasil = new isiUploadSukses();
             OpenFileAsync(file, EndPoint, idFile);
 
-            if (namaFIle != string.Empty)
+            if (namaFile != string.Empty)
             {
                 hasil = await UploadFileAsync(EndPoint);
                 return hasil;
@@ -101,12 +101,12 @@ namespace ServiceProxies.Contracts
             }
 
             //10485760 10 MB
-            if (Math.Round((double)file.Size * 0.00000095367432, 2) > 10)
+            if (Math.Round(file.Size * 0.00000095367432, 2) > 10)
             {
                 // Size in MB is bytes times about 1/1048576, rounded to two decimals. A file is
                 // rejected only if it rounds above 10.00, so one up to about 5 KB over 10485760
                 // bytes still passes.
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -121,7 +121,7 @@ namespace ServiceProxies.Contracts
             // extYgDiijinkan list, not the file extension.
             if (!extYgDiijinkan.Contains(file.ContentType.ToString()))
             {
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -131,10 +131,10 @@ namespace ServiceProxies.Contracts
                 return;
             }
 
-            namaFIle = file.Name;
-            ukuran = $"{Math.Round((double)file.Size * 0.00000095367432, 2)} Mb";
+            namaFile = file.Name;
+            ukuran = $"{Math.Round(file.Size * 0.00000095367432, 2)} Mb";
             tipe = file.ContentType.ToString();
-            ext = Path.GetExtension(namaFIle);
+            ext = Path.GetExtension(namaFile);
             // The server receives a new GUID plus the original extension as the file name, so two
             // uploads with the same name stay distinct.
             idBaru = Guid.NewGuid().ToString() + ext;
@@ -145,8 +145,8 @@ namespace ServiceProxies.Contracts
             // a file that already passed.
             long maxFileSize = 1024L * 1024L * 15;
 
-            var stremFile = file.OpenReadStream(maxFileSize);
-            var fileContent = new StreamContent(stremFile);
+            var streamFile = file.OpenReadStream(maxFileSize);
+            var fileContent = new StreamContent(streamFile);
             fileContent.Headers.ContentType = new MediaTypeHeaderValue(file.ContentType);
 
             // idFile is the form field name the endpoint reads. The part is added to the shared
@@ -203,9 +203,9 @@ namespace ServiceProxies.Contracts
             IFileInfo info = await file.ReadFileInfoAsync();
 
             //10485760 10 MB
-            if (Math.Round((double)info.Size * 0.00000095367432, 2) > 10)
+            if (Math.Round(info.Size * 0.00000095367432, 2) > 10)
             {
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -217,7 +217,7 @@ namespace ServiceProxies.Contracts
 
             if (!extYgDiijinkan.Contains(Path.GetExtension(info.Name)))
             {
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -227,13 +227,11 @@ namespace ServiceProxies.Contracts
                 return;
             }
 
-            namaFIle = info.Name;
-            ukuran = $"{Math.Round((double)info.Size * 0.00000095367432, 2)} Mb";
+            namaFile = info.Name;
+            ukuran = $"{Math.Round(info.Size * 0.00000095367432, 2)} Mb";
             tipe = info.Type;
-            ext = Path.GetExtension(namaFIle);
+            ext = Path.GetExtension(namaFile);
             idBaru = Guid.NewGuid().ToString() + ext;
-
-            string baru = Path.GetFullPath(info.Name);
 
             // The whole file is copied into a standalone MemoryStream, so it stays readable after
             // the reader's stream is disposed. Any size that passed the 10 MB check fits the int
@@ -252,7 +250,7 @@ namespace ServiceProxies.Contracts
         private async Task<isiUploadSukses> UploadFileAsync(string endPoint)
         {
             isiUploadSukses hasil = new isiUploadSukses();
-            if (namaFIle != string.Empty)
+            if (namaFile != string.Empty)
             {
                 // Disposing the body also disposes the file part and the browser file's stream.
                 using (this.content)
@@ -272,7 +270,7 @@ namespace ServiceProxies.Contracts
             else if (suksesUpload != "")
             {
                 // idBaru is not cleared because it is returned as namaFileBaru.
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -300,7 +298,7 @@ namespace ServiceProxies.Contracts
         private async Task<isiUploadSukses> UploadFileAsync(string endPoint, string idFile)
         {
             isiUploadSukses hasil = new isiUploadSukses();
-            if (namaFIle != string.Empty)
+            if (namaFile != string.Empty)
             {
                 var content = new MultipartFormDataContent();
                 content.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data");
@@ -322,7 +320,7 @@ namespace ServiceProxies.Contracts
             }
             else if (suksesUpload != "")
             {
-                namaFIle = string.Empty;
+                namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
@@ -359,8 +357,8 @@ namespace ServiceProxies.Contracts
         private async Task<isiUploadSukses> UploadFileAsyncDenganNamaFile(string endPoint, string idFile, string namaFile)
         {
             isiUploadSukses hasil = new isiUploadSukses();
-            // This checks the namaFIle field, not the namaFile parameter.
-            if (namaFIle != string.Empty)
+            // This checks the namaFile field, not the parameter of that name.
+            if (this.namaFile != string.Empty)
             {
                 var content = new MultipartFormDataContent();
                 content.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data");
@@ -380,7 +378,7 @@ namespace ServiceProxies.Contracts
             }
             else if (suksesUpload != "")
             {
-                namaFIle = string.Empty;
+                this.namaFile = string.Empty;
                 ukuran = string.Empty;
                 tipe = string.Empty;
                 ext = string.Empty;
