@@ -94,7 +94,7 @@ namespace ServiceProxies.Models
         public void BuatTanggalTaksiran()
         {
             if (!_hpht.HasValue) return;
-            DateTime hpt = _hpht.Value!;
+            DateTime hpt = _hpht.Value;
             // The due date is the last period plus nine months and seven days; 10 Jan gives 17
             // Oct. Nine months goes through AddMonths, which clamps to the month's last day, so 31
             // May gives 28 or 29 Feb before the seven days are added.

@@ -53,7 +53,7 @@ namespace ServiceProxies.Models
         /// </summary>
         private void BuatTanggalTaksiran()
         {
-            DateTime hpt = _hpht.Value!;
+            DateTime hpt = _hpht.Value;
             hpt = hpt.AddMonths(9);
             Taksiran_Persalinan = hpt.AddDays(7);
 

@@ -11,6 +11,6 @@ namespace ServiceProxies.Models.Usg
         /// <summary>
         /// Rec_insert is nullable, so a view row can have no insert time.
         /// </summary>
-        public Nullable<DateTime> Rec_insert { get; set; }
+        public DateTime? Rec_insert { get; set; }
     }
 }
