@@ -104,13 +104,13 @@ namespace ServiceProxies.Models
             // A last period in the future still gets a due date, but the gestational age string
             // keeps its earlier value, which may be null.
             if (_hpht > DateTime.Now) return;
-            var _transToMinggu = DateTime.Now - _hpht.Value;
-            var _toDay = (int)_transToMinggu.TotalDays;
+            var selisih = DateTime.Now - _hpht.Value;
+            var jumlahHari = (int)selisih.TotalDays;
             // Dividing the int before the decimal cast makes this integer division, so Floor has
             // nothing to round; 66 days gives 9 weeks and 3 days.
-            var Minggu = Math.Floor((decimal)(_toDay / 7));
+            var Minggu = Math.Floor((decimal)(jumlahHari / 7));
 
-            var Hari = _toDay - (Minggu * 7);
+            var Hari = jumlahHari - (Minggu * 7);
             Usia_Kehamilan_String = $"{Minggu.ToString()} Minggu {Hari} Hari";
         }
     }

@@ -58,13 +58,13 @@ namespace ServiceProxies.Models
             Taksiran_Persalinan = hpt.AddDays(7);
 
             if (_hpht > DateTime.Now) return;
-            var _transToMinggu = DateTime.Now - _hpht.Value;
-            var _toDay = (int)_transToMinggu.TotalDays;
+            var selisih = DateTime.Now - _hpht.Value;
+            var jumlahHari = (int)selisih.TotalDays;
             // Integer division on the int comes before the decimal cast, so the result is whole
             // weeks; 20 days gives 2 weeks 6 days.
-            var Minggu = Math.Floor((decimal)(_toDay / 7));
+            var Minggu = Math.Floor((decimal)(jumlahHari / 7));
 
-            var Hari = _toDay - (Minggu * 7);
+            var Hari = jumlahHari - (Minggu * 7);
             Usia_Kehamilan_String = $"{Minggu.ToString()} Minggu {Hari} Hari";
 
         }

@@ -196,7 +196,7 @@ namespace ServiceProxies.Services
 
         }
 
-        #region localstorageNonInterface
+        #region localstorage
 
         public async Task<string> AmbilDataLocalStringOnly(string kodeStorage)
         {

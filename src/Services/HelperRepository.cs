@@ -43,12 +43,12 @@ namespace ServiceProxies.Services
         /// </summary>
         public string ThousandSeparatorString(double isi, bool GunakanRP = false)
         {
-            var tandaMinus = "Rp ";
+            var awalan = "Rp ";
             var panjangIndex = 1;
             var panjangAkhir = 1;
             if (isi < 0)
             {
-                tandaMinus = "-Rp ";
+                awalan = "-Rp ";
                 panjangIndex = 2;
                 panjangAkhir = 2;
             }
@@ -56,7 +56,7 @@ namespace ServiceProxies.Services
             {
                 // The "Rp " prefix is added only when GunakanRP is true. With it, 1500 gives "Rp
                 // 1.500".
-                return tandaMinus + isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
+                return awalan + isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
             }
             return (isi < 0 ? "-" : "") + isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Substring(panjangIndex, isi.ToString("C0", CultureInfo.GetCultureInfo("en-US")).Length - panjangAkhir).Replace(",", ".");
         }
